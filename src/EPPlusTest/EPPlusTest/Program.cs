@@ -10,8 +10,8 @@ namespace EPPlusTest
         {
             using (var result = new ExcelPackage())
             {
-                var t = ReadTemplateFile("20141120_01_3.各股累計收結表 (其他案件).xlsx");
-                using (var stream = new System.IO.MemoryStream(t))
+                var template = ReadTemplateFile("20141120_01_3.各股累計收結表 (其他案件).xlsx");
+                using (var stream = new System.IO.MemoryStream(template))
                 using (var excelPackage = new ExcelPackage(stream))
                 {
                     result.Workbook.Worksheets.Add("111", excelPackage.Workbook.Worksheets.First());
