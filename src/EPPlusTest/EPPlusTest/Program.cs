@@ -11,7 +11,7 @@ namespace EPPlusTest
             using (var result = new ExcelPackage())
             {
                 var template = ReadTemplateFile("20141120_01_3.各股累計收結表 (其他案件).xlsx");
-                using (var stream = new System.IO.MemoryStream(template))
+                using (var stream = new MemoryStream(template))
                 using (var excelPackage = new ExcelPackage(stream))
                 {
                     result.Workbook.Worksheets.Add("111", excelPackage.Workbook.Worksheets.First());
@@ -21,7 +21,7 @@ namespace EPPlusTest
         public static byte[] ReadTemplateFile(string templateName)
         {
             byte[] result;
-            using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream())
+            using (MemoryStream memoryStream = new MemoryStream())
             {
                 using (FileStream fileStream = new FileStream(templateName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
