@@ -32,7 +32,7 @@ namespace EPPlusTest
                         memoryStream.Write(buffer, 0, count);
                     }
                 }
-                memoryStream.Position = 0L;
+                memoryStream.Position = 0;
                 result = memoryStream.ToArray();
             }
             return result;
